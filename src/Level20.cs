@@ -1,0 +1,123 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Media;
+
+namespace Flatland
+{
+    /// <summary>
+    /// Fixed level 20: a 15×15 brick layout with the player starting near the bottom left and the
+    /// door near the top left.
+    /// </summary>
+    class Level20: Level
+    {
+        public Level20(Game game) : base(game)
+        {
+            title = "LEVEL 1-20   A_SQUARE";
+            screenNumber = 20;
+            // This must run before the loop below, because it fills brickLocations and
+            // brickAdjacency and advances numBricks.
+            grid();
+            for (int i = 0; i < numBricks; i++)
+            {
+                bricks[i].height = 48;
+                bricks[i].width = 48;
+                // A cell index is turned into pixels as column = index % 15 and row = index / 15,
+                // times 48. For example, index 37 gives x = 7 * 48 = 336 and y = 2 * 48 = 96.
+                // Height and width are both 48, so the cells are square.
+                bricks[i].x = brickLocations[i] % 15 * bricks[i].height;
+                bricks[i].y = (brickLocations[i] / 15) * bricks[i].width;
+            }
+
+            // Positions use the same 48-pixel cell size, so the player starts at column 1, row 13
+            // (x = 48, y = 624).
+            character.x = 1 * 48;
+            character.y = 13 * 48;
+            door.x = 2 * 48;
+            door.y = 3 * 48;
+        }
+
+        /// <summary>
+        /// Marks wall cells in a row-major 15×15 array, where index = row * 15 + column. Every
+        /// marked cell is then appended as a brick with an adjacency code.
+        /// </summary>
+        private void grid()
+        {
+            bool[] grid = new bool[15 * 15];
+
+            grid[0] = true; grid[1] = true; grid[2] = true; grid[3] = true; grid[4] = true; grid[5] = true; grid[6] = true; grid[7] = true; grid[8] = true; grid[9] = true; grid[10] = true; grid[11] = true; grid[12] = true; grid[13] = true; grid[14] = true;
+
+            grid[15] = true; grid[16] =false; grid[17] = false; grid[18] = false; grid[19] = false; grid[20] = false; grid[21] = false; grid[22] = false; grid[23] = false; grid[24] = false; grid[25] = false; grid[26] = false; grid[27] = false; grid[28] = false; grid[29] = true;
+
+            grid[30] = true; grid[31] = false; grid[32] = false; grid[33] = false; grid[34] = false; grid[35] = false; grid[36] = false; grid[37] = true; grid[38] = false; grid[39] = false; grid[40] = false; grid[41] = false; grid[42] = false; grid[43] = false; grid[44] = true;
+
+            grid[45] = true; grid[46] =false; grid[47] = false; grid[48] =false; grid[49] =false; grid[50] = true; grid[51] = false; grid[52] = false; grid[53] = false; grid[54] = true; grid[55] = false; grid[56] = false; grid[57] = false; grid[58] = false; grid[59] = true;
+
+            grid[60] = true; grid[61] = true; grid[62] = true; grid[63] =false; grid[64] =false; grid[65] =false; grid[66] =false; grid[67] =false; grid[68] =false; grid[69] =false; grid[70] =false; grid[71] =false; grid[72] = true; grid[73] = true; grid[74] = true; grid[75] = true;
+
+            grid[76] =false; grid[77] =false; grid[78] =false; grid[79] =false; grid[80] =false; grid[81] =false; grid[82] =false; grid[83] =false; grid[84] =false; grid[85] =false; grid[86] =false; grid[87] =false; grid[88] =false; grid[89] = true; grid[90] = true;
+
+            grid[91] =false; grid[92] =false; grid[93] =false; grid[94] =false; grid[95] =false; grid[96] =false; grid[97] = true; grid[98] =false; grid[99] =false; grid[100] =false; grid[101] =false; grid[102] =false; grid[103] =false; grid[104] = true; grid[105] = true; 
+            
+            grid[106] =false; grid[107] =false; grid[108] =false; grid[109] =false; grid[110] = true; grid[111] =false; grid[112] =false; grid[113] =false; grid[114] = true; grid[115] =false; grid[116] =false; grid[117] =false; grid[118] =false; grid[119] = true; grid[120] = true;
+
+            grid[121] =false; grid[122] =false; grid[123] = true; grid[124] =false; grid[125] =false; grid[126] =false; grid[127] =false; grid[128] =false; grid[129] =false; grid[130] =false; grid[131] = true; grid[132] =false; grid[133] =false; grid[134] = true; grid[135] = true; grid[136] = true;
+
+            grid[137] =false; grid[138] =false; grid[139] =false; grid[140] =false; grid[141] =false; grid[142] = true; grid[143] =false; grid[144] =false; grid[145] =false; grid[146] =false; grid[147] =false; grid[148] = true; grid[149] = true; grid[150] = true; grid[151] =false; 
+            
+            grid[152] =false; grid[153] =false; grid[154] =false; grid[155] = true; grid[156] =false; grid[157] =false; grid[158] =false; grid[159] = true; grid[160] =false; grid[161] =false; grid[162] =false; grid[163] =false; grid[164] = true; grid[165] = true; grid[166] =false;
+
+            grid[167] =false; grid[168] =false; grid[169] =false; grid[170] =false; grid[171] =false; grid[172] =false; grid[173] =false; grid[174] =false; grid[175] =false; grid[176] =false; grid[177] =false; grid[178] =false; grid[179] = true; grid[180] = true; grid[181] =false;
+
+            grid[182] =false; grid[183] =false; grid[184] =false; grid[185] =false; grid[186] =false; grid[187] =false; grid[188] =false; grid[189] =false; grid[190] =false; grid[191] =false; grid[192] =false; grid[193] =false; grid[194] = true; grid[195] = true; grid[196] =false;
+
+            grid[197] =false; grid[198] =false; grid[199] =false; grid[200] =false; grid[201] =false; grid[202] = true; grid[203] =false; grid[204] =false; grid[205] =false; grid[206] =false; grid[207] =false; grid[208] =false; grid[209] = true; grid[210] = true; grid[211] = true; grid[212] = true; grid[213] = true;
+
+            grid[214] = true; grid[215] = true; grid[216] = true; grid[217] = true; grid[218] = true; grid[219] = true; grid[220] = true; grid[221] = true; grid[222] = true; grid[223] = true; grid[224] = true;
+
+            for (int i = 0; i < (15 * 15); i++)
+            {
+                if(grid[i]==true)
+                {
+                    brickLocations[numBricks] = i;
+                    // The adjacency code is a product of primes, one per side that touches a brick
+                    // or the grid edge: 2 above, 3 left, 5 right, 7 below. A brick closed on all
+                    // sides gets 210, and one open on every side keeps 1.
+                    brickAdjacency[numBricks] = 1;
+
+                    // && binds tighter than ||. The i >= 15 guard stops a negative index, and the
+                    // top row counts as covered by the edge.
+                    if (i >= 15 && grid[i - 15] == true || i < 15)
+                    {
+                        brickAdjacency[numBricks] *= 2;
+                    }
+
+                    // The column-0 test short-circuits before grid[i - 1], so a left-edge cell
+                    // never reads the previous row's last cell or index -1.
+                    if (i % 15 == 0 || grid[i - 1] == true)
+                    {
+                        brickAdjacency[numBricks] *= 3;
+                    }
+
+                    // The column-14 test short-circuits before grid[i + 1], so a right-edge cell
+                    // never reads the next row or index 225.
+                    if (i % 15 == 14 || grid[i + 1] == true)
+                    {
+                        brickAdjacency[numBricks] *= 5;
+                    }
+
+                    // The bottom row (i >= 210) counts as covered below, and the guard stops a
+                    // read past index 224.
+                    if (i < (15 * 14) && grid[i + 15] == true || i >= (15 * 14))
+                    {
+                        brickAdjacency[numBricks] *= 7;
+                    }
+                    numBricks++;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,346 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Media;
+using TomShane.Neoforce.Controls;
+
+namespace Flatland
+{
+    /// <summary>
+    /// Level with two lock bricks on the row above the bottom wall.
+    /// </summary>
+    class Level72 : Level
+    {
+        public Level72(Game game)
+            : base(game)
+        {
+            title = "LEVEL 3-22   STATIC CLING";
+            screenNumber = 72;
+
+            // grid() must run before positioning, because it sets numBricks and brickLocations.
+            grid();
+
+            for (int i = 0; i < numBricks; i++)
+            {
+                bricks[i].height = 48;
+                bricks[i].width = 48;
+                // Pixel position is column * 48 and row * 48. For example, index 23 is column 8,
+                // row 1, which gives (384, 48).
+                bricks[i].x = (brickLocations[i] %15) * bricks[i].height;
+                bricks[i].y = (brickLocations[i]/15) * bricks[i].width;
+            }
+
+            // The start (336, 624) is column 7, row 13.
+            character.x = 336;
+            character.y = 624;
+            // The door (96, 96) is column 2, row 2.
+            door.x = 96;
+            door.y = 96;
+
+            // Must match the two entries set below.
+            lockBrickNum = 2;
+            // Both lock bricks sit on row 13 (y = 624), at columns 4 and 10, on either side of the
+            // start at column 7.
+            lockBricks[0].x = 192;
+            lockBricks[0].y = 624;
+            lockBricks[1].x = 480;
+            lockBricks[1].y = 624;
+        }
+
+        /// <summary>
+        /// Sets the 15×15 cells (index = row * 15 + column) and derives each brick's location and
+        /// neighbour code.
+        /// </summary>
+        private void grid()
+        {
+            // Cells never assigned stay false (empty).
+            bool[] grid = new bool[15 * 15];
+
+            grid[0] = true;
+            grid[1] = true;
+            grid[2] = true;
+            grid[3] = true;
+            grid[4] = true;
+            grid[5] = true;
+            grid[6] = true;
+            grid[7] = true;
+            grid[8] = true;
+            grid[9] = true;
+            grid[10] = true;
+            grid[11] = true;
+            grid[12] = true;
+            grid[13] = true;
+            grid[14] = true;
+
+            grid[15] = true;
+            grid[16] = false;
+            grid[17] = false;
+            grid[18] = false;
+            grid[19] = false;
+            grid[20] = false;
+            grid[21] = false;
+            grid[22] = false;
+            grid[23] = true;
+            grid[24] = false;
+            grid[25] = false;
+            grid[26] = false;
+            grid[27] = false;
+            grid[28] = false;
+            grid[29] = true;
+
+            grid[30] = true;
+            grid[31] = false;
+            grid[32] = false;
+            grid[33] = false;
+            grid[34] = false;
+            grid[35] = false;
+            grid[36] = false;
+            grid[37] = false;
+            grid[38] = false;
+            grid[39] = false;
+            grid[40] = false;
+            grid[41] = false;
+            grid[42] = false;
+            grid[43] = false;
+            grid[44] = true;
+
+            grid[45] = true;
+            grid[46] = true;
+            grid[47] = true;
+            grid[48] = false;
+            grid[49] = false;
+            grid[50] = false;
+            grid[51] = false;
+            grid[52] = false;
+            grid[53] = false;
+            grid[54] = false;
+            grid[55] = false;
+            grid[56] = false;
+            grid[57] = false;
+            grid[58] = true;
+
+            grid[59] = true;
+            grid[60] = false;
+            grid[61] = false;
+            grid[62] = false;
+            grid[63] = false;
+            grid[64] = false;
+            grid[65] = false;
+            grid[66] = false;
+            grid[67] = false;
+            grid[68] = false;
+            grid[69] = false;
+            grid[70] = false;
+            grid[71] = false;
+            grid[72] = false;
+            grid[73] = false;
+            grid[74] = false;
+
+            grid[75] = true;
+            grid[76] = true;
+            grid[77] = false;
+            grid[78] = false;
+            grid[79] = false;
+            grid[80] = false;
+            grid[81] = false;
+            grid[82] = false;
+            grid[83] = false;
+            grid[84] = false;
+            grid[85] = false;
+            grid[86] = false;
+            grid[87] = false;
+            grid[88] = false;
+            grid[89] = true;
+
+            grid[90] = true;
+            grid[91] = false;
+            grid[92] = false;
+            grid[93] = false;
+            grid[94] = false;
+            grid[95] = false;
+            grid[96] = false;
+            grid[97] = false;
+            grid[98] = false;
+            grid[99] = false;
+            grid[100] = false;
+            grid[101] = false;
+            grid[102] = false;
+            grid[103] = true;
+
+            grid[104] = true;
+            grid[105] = true;
+            grid[106] = true;
+            grid[107] = false;
+            grid[108] = false;
+            grid[109] = false;
+            grid[110] = false;
+            grid[111] = false;
+            grid[112] = false;
+            grid[113] = false;
+            grid[114] = false;
+            grid[115] = false;
+            grid[116] = false;
+            grid[117] = false;
+            grid[118] = false;
+            grid[119] = true;
+
+            grid[120] = true;
+            grid[121] = false;
+            grid[122] = false;
+            grid[123] = false;
+            grid[124] = false;
+            grid[125] = false;
+            grid[126] = false;
+            grid[127] = false;
+            grid[128] = false;
+            grid[129] = false;
+            grid[130] = false;
+            grid[131] = false;
+            grid[132] = false;
+            grid[133] = false;
+            grid[134] = true;
+
+            grid[135] = true;
+            grid[136] = false;
+            grid[137] = false;
+            grid[138] = false;
+            grid[139] = false;
+            grid[140] = false;
+            grid[141] = false;
+            grid[142] = false;
+            grid[143] = false;
+            grid[144] = false;
+            grid[145] = false;
+            grid[146] = false;
+            grid[147] = false;
+            grid[148] = false;
+            grid[149] = true;
+
+            grid[150] = false;
+            grid[151] = false;
+            grid[152] = false;
+            grid[153] = false;
+            grid[154] = false;
+            grid[155] = false;
+            grid[156] = false;
+            grid[157] = false;
+            grid[158] = false;
+            grid[159] = false;
+            grid[160] = false;
+            grid[161] = false;
+            grid[162] = true;
+            grid[163] = false;
+            grid[164] = false;
+
+            grid[165] = true;
+            grid[166] = false;
+            grid[167] = false;
+            grid[168] = false;
+            grid[169] = false;
+            grid[170] = false;
+            grid[171] = false;
+            grid[172] = false;
+            grid[173] = false;
+            grid[174] = false;
+            grid[175] = false;
+            grid[176] = false;
+            grid[177] = false;
+            grid[178] = false;
+            grid[179] = true;
+
+            grid[180] = true;
+            grid[181] = false;
+            grid[182] = false;
+            grid[183] = false;
+            grid[184] = false;
+            grid[185] = false;
+            grid[186] = false;
+            grid[187] = false;
+            grid[188] = false;
+            grid[189] = false;
+            grid[190] = false;
+            grid[191] = true;
+            grid[192] = false;
+            grid[193] = false;
+            grid[194] = true;
+
+            grid[195] = true;
+            grid[196] = false;
+            grid[197] = false;
+            grid[198] = false;
+            grid[199] = false;
+            grid[200] = true;
+            grid[201] = false;
+            grid[202] = false;
+            grid[203] = false;
+            grid[204] = false;
+            grid[205] = false;
+            grid[206] = false;
+            grid[207] = false;
+            grid[208] = false;
+            grid[209] = true;
+
+            grid[210] = true;
+            grid[211] = true;
+            grid[212] = true;
+            grid[213] = true;
+            grid[214] = true;
+            grid[215] = true;
+            grid[216] = true;
+            grid[217] = true;
+            grid[218] = true;
+            grid[219] = true;
+            grid[220] = true;
+            grid[221] = true;
+            grid[222] = true;
+            grid[223] = true;
+            grid[224] = true;
+
+            // Index order keeps brickLocations sorted row by row.
+            for (int i = 0; i < 15 * 15; i++)
+            {
+                if (grid[i])
+                {
+                    brickLocations[numBricks] = i;
+
+                    #region adjacency
+
+                    // Product of 2 (above), 3 (left), 5 (right) and 7 (below); a grid edge counts
+                    // as a neighbour. For example, cell 224 gives 2*3*5*7 = 210.
+                    brickAdjacency[numBricks] = 1;
+
+                    // brick above?
+                    if ((i >= 15 && grid[i - 15]) || (i < 15))
+                    {
+                        brickAdjacency[numBricks] *= 2;
+                    }
+
+                    // brick left?
+                    if ((i % 15 == 0) || (grid[i - 1]))
+                    {
+                        brickAdjacency[numBricks] *= 3;
+                    }
+
+                    // brick right?
+                    if ((i % 15 == (15 - 1)) || (grid[i + 1]))
+                    {
+                        brickAdjacency[numBricks] *= 5;
+                    }
+
+                    // brick below?
+                    if ((i < (15 * (15 - 1)) && grid[i + 15]) || (i >= (15 * (15 - 1))))
+                    {
+                        brickAdjacency[numBricks] *= 7;
+                    }
+
+                    #endregion
+
+                    // numBricks ends as the count of true cells.
+                    numBricks++;
+                }
+            }
+        }
+    }
+}

@@ -20,6 +20,9 @@ namespace Flatland
         const int MAXBRICKS = 225;
         const int MAXLOCKBRICKS = 100;
         const int MAXMOVINGPLATFORMS = 10;
+        // The board is 15 bricks to a line and 15 lines down.
+        protected const int BRICKS_PER_LINE = 15;
+        protected const int NUMSCROLL = 15;
 
         bool start = true;
         TimeSpan levelTime = TimeSpan.Zero;

@@ -1,0 +1,19 @@
+using Microsoft.Xna.Framework;
+
+namespace Flatland
+{
+    /// <summary>
+    /// Level 1-14, whose board is not to be had: the LevelXX template's room, with the door moved
+    /// from the start cell to the floor at the bottom right.
+    /// </summary>
+    class Level14 : LevelXX
+    {
+        public Level14(Game game) : base(game)
+        {
+            title = "LEVEL 1-14";
+            screenNumber = 14;
+            door.x = 13 * 48;
+            door.y = 13 * 48;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Microsoft.Xna.Framework;
+
+namespace Flatland
+{
+    /// <summary>
+    /// Level 1-6, whose board is not to be had: the LevelXX template's room, with the door moved
+    /// from the start cell to the floor at the bottom right.
+    /// </summary>
+    class Level6 : LevelXX
+    {
+        public Level6(Game game) : base(game)
+        {
+            title = "LEVEL 1-6";
+            screenNumber = 6;
+            door.x = 13 * 48;
+            door.y = 13 * 48;
+        }
+    }
+}

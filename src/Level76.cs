@@ -1,0 +1,19 @@
+using Microsoft.Xna.Framework;
+
+namespace Flatland
+{
+    /// <summary>
+    /// Level 4-1, whose board is not to be had: the LevelXX template's room, with the door moved
+    /// from the start cell to the floor at the bottom right.
+    /// </summary>
+    class Level76 : LevelXX
+    {
+        public Level76(Game game) : base(game)
+        {
+            title = "LEVEL 4-1";
+            screenNumber = 76;
+            door.x = 13 * 48;
+            door.y = 13 * 48;
+        }
+    }
+}

@@ -264,7 +264,7 @@ namespace Flatland
 						{
 							saveData[i] = oldData[i];
 						}
-						else if (oldData[i] > saveData[i])
+						else if (i == 0 && oldData[i] > saveData[i])
 						{
 							saveData[i] = oldData[i];
 						}

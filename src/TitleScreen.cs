@@ -151,7 +151,7 @@ namespace Flatland
                     if (currentButton == 0)
                     {
                         return GameState.PlayGame; } //Transition to new game
-                    else if (currentButton == 1 && Guide.IsTrialMode == false)
+                    else if (currentButton == 1 && maxLevel != 0 && Guide.IsTrialMode == false)
                     {
                         // Below 100 this continues from the saved level; at 100 it opens level
                         // selection.

@@ -34,7 +34,7 @@ namespace Microsoft.Xna.Framework.Content
         public void Dispose()
         {
             foreach (Texture2D texture in loaded.Values)
-                texture.Bitmap.Dispose();
+                texture.Dispose();
             loaded.Clear();
         }
     }

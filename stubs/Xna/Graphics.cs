@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Linq;
+using System.Runtime.InteropServices;
 
 namespace Microsoft.Xna.Framework.Graphics
 {
@@ -77,6 +78,8 @@ namespace Microsoft.Xna.Framework.Graphics
     public class Texture2D
     {
         internal readonly Bitmap Bitmap;
+        // Copies of the picture multiplied by each tint it has been drawn with.
+        private readonly Dictionary<int, Bitmap> tinted = new Dictionary<int, Bitmap>();
 
         internal Texture2D(Bitmap bitmap)
         {
@@ -85,6 +88,33 @@ namespace Microsoft.Xna.Framework.Graphics
 
         public int Width { get { return Bitmap.Width; } }
         public int Height { get { return Bitmap.Height; } }
+
+        internal Bitmap Tinted(Color color)
+        {
+            System.Drawing.Color tint = color.ToDrawing();
+            Bitmap copy;
+            if (!tinted.TryGetValue(tint.ToArgb(), out copy))
+            {
+                copy = Bitmap.Clone(new System.Drawing.Rectangle(0, 0, Width, Height), PixelFormat.Format32bppPArgb);
+                BitmapData data = copy.LockBits(new System.Drawing.Rectangle(0, 0, Width, Height), ImageLockMode.ReadWrite, PixelFormat.Format32bppPArgb);
+                byte[] pixels = new byte[data.Stride * Height];
+                Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
+                byte[] factors = { tint.B, tint.G, tint.R, tint.A };
+                for (int i = 0; i < pixels.Length; i++)
+                    pixels[i] = (byte)(pixels[i] * factors[i % 4] / 255);
+                Marshal.Copy(pixels, 0, data.Scan0, pixels.Length);
+                copy.UnlockBits(data);
+                tinted.Add(tint.ToArgb(), copy);
+            }
+            return copy;
+        }
+
+        internal void Dispose()
+        {
+            Bitmap.Dispose();
+            foreach (Bitmap copy in tinted.Values)
+                copy.Dispose();
+        }
     }
 
     public class RenderTarget2D : IDisposable
@@ -104,7 +134,7 @@ namespace Microsoft.Xna.Framework.Graphics
 
         public void Dispose()
         {
-            texture.Bitmap.Dispose();
+            texture.Dispose();
         }
     }
 
@@ -135,8 +165,6 @@ namespace Microsoft.Xna.Framework.Graphics
             public Color Color;
             public float Depth;
         }
-
-        private static readonly Dictionary<int, ImageAttributes> tints = new Dictionary<int, ImageAttributes>();
 
         private readonly GraphicsDevice device;
         private readonly List<Sprite> sprites = new List<Sprite>();
@@ -197,32 +225,11 @@ namespace Microsoft.Xna.Framework.Graphics
                 g.RotateTransform((float)(sprite.Rotation * 180 / Math.PI));
                 g.ScaleTransform(sprite.ScaleX, sprite.ScaleY);
                 g.TranslateTransform(-sprite.Origin.X, -sprite.Origin.Y);
-                g.DrawImage(sprite.Texture.Bitmap, new System.Drawing.Rectangle(0, 0, sprite.Source.Width, sprite.Source.Height),
-                    sprite.Source.X, sprite.Source.Y, sprite.Source.Width, sprite.Source.Height, GraphicsUnit.Pixel, Tint(sprite.Color));
+                g.DrawImage(sprite.Texture.Tinted(sprite.Color), new System.Drawing.Rectangle(0, 0, sprite.Source.Width, sprite.Source.Height),
+                    sprite.Source.X, sprite.Source.Y, sprite.Source.Width, sprite.Source.Height, GraphicsUnit.Pixel);
             }
             g.ResetTransform();
             sprites.Clear();
-        }
-
-        /// <summary>
-        /// Multiplies each pixel's colour by the tint.
-        /// </summary>
-        private static ImageAttributes Tint(Color color)
-        {
-            System.Drawing.Color c = color.ToDrawing();
-            ImageAttributes attributes;
-            if (!tints.TryGetValue(c.ToArgb(), out attributes))
-            {
-                ColorMatrix matrix = new ColorMatrix();
-                matrix.Matrix00 = c.R / 255f;
-                matrix.Matrix11 = c.G / 255f;
-                matrix.Matrix22 = c.B / 255f;
-                matrix.Matrix33 = c.A / 255f;
-                attributes = new ImageAttributes();
-                attributes.SetColorMatrix(matrix);
-                tints.Add(c.ToArgb(), attributes);
-            }
-            return attributes;
         }
 
         public void Dispose()

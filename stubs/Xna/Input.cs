@@ -27,6 +27,9 @@ namespace Microsoft.Xna.Framework.Input
     public static class Keyboard
     {
         private static readonly List<Keys> held = new List<Keys>();
+        // Keys let go of before GetState saw them down stay held until it has, so a quick tap counts.
+        private static readonly List<Keys> unseen = new List<Keys>();
+        private static readonly List<Keys> letGo = new List<Keys>();
 
         /// <summary>
         /// The keys held down in the game's window now.
@@ -34,21 +37,39 @@ namespace Microsoft.Xna.Framework.Input
         public static KeyboardState GetState()
         {
             lock (held)
-                return new KeyboardState(held.ToArray());
+            {
+                KeyboardState state = new KeyboardState(held.ToArray());
+                foreach (Keys key in letGo)
+                    held.Remove(key);
+                letGo.Clear();
+                unseen.Clear();
+                return state;
+            }
         }
 
         // The window's key events fill the held keys through these two; a test holds keys the same way.
         public static void KeyDown(Keys key)
         {
             lock (held)
+            {
                 if (!held.Contains(key))
+                {
                     held.Add(key);
+                    unseen.Add(key);
+                }
+                letGo.Remove(key);
+            }
         }
 
         public static void KeyUp(Keys key)
         {
             lock (held)
-                held.Remove(key);
+            {
+                if (unseen.Contains(key))
+                    letGo.Add(key);
+                else
+                    held.Remove(key);
+            }
         }
     }
 

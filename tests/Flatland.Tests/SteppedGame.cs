@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
@@ -97,6 +98,66 @@ namespace Flatland.Tests
             Keyboard.KeyDown(key);
             Step(frames);
             Keyboard.KeyUp(key);
+        }
+
+        /// <summary>
+        /// On the title screen: moves down to the given button and picks it with A.
+        /// </summary>
+        public void Choose(int button)
+        {
+            for (int i = 0; i < button; i++)
+                Press(Keys.Down);
+            Press(Keys.A);
+        }
+
+        /// <summary>
+        /// Builds the level after gameLevel as the level select does, without its cut scene.
+        /// </summary>
+        public Level Load(int gameLevel)
+        {
+            FlatlandGame.GameLevel = gameLevel;
+            ChangeState(GameState.LoadSelected);
+            Step();
+            return (Level)Screen;
+        }
+
+        /// <summary>
+        /// Plays a level built on the template's board: a jump off the lock brick the player lands on,
+        /// a walk right to the door on the floor at the bottom right, and Up there; returns when the
+        /// next screen is up.
+        /// </summary>
+        public void PlayToDoor()
+        {
+            Level level = (Level)Screen;
+            Step(20);
+            Press(Keys.A);
+            Assert.True(level.character.y < level.lockBricks[0].y - level.character.height);
+            Keyboard.KeyDown(Keys.Right);
+            StepUntil(() => level.character.x >= level.door.x && level.character.y == level.door.y, 600);
+            Keyboard.KeyUp(Keys.Right);
+            Press(Keys.Up);
+            StepUntil(() => Screen != level, 300);
+        }
+
+        /// <summary>
+        /// Whether the player can walk: holds Right for a few frames and tells if the character moved.
+        /// </summary>
+        public bool Walks()
+        {
+            Level level = (Level)Screen;
+            int x = level.character.x;
+            Hold(Keys.Right, 5);
+            return level.character.x != x;
+        }
+
+        public Cue Cue
+        {
+            get { return (Cue)typeof(FlatlandGame).GetField("cue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this); }
+        }
+
+        public static string SaveFile
+        {
+            get { return Path.Combine(Environment.GetEnvironmentVariable("XDG_DATA_HOME"), "SavedGames", "Flatland", "savegame.sav"); }
         }
 
         // A process holds one game; a new one forgets the saves and the device of the last.

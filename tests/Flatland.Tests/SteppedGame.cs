@@ -160,11 +160,27 @@ namespace Flatland.Tests
             get { return Path.Combine(Environment.GetEnvironmentVariable("XDG_DATA_HOME"), "SavedGames", "Flatland", "savegame.sav"); }
         }
 
+        /// <summary>
+        /// The saves the game holds in memory: the highest level reached, then a time a level.
+        /// </summary>
+        public static int[] SaveData
+        {
+            get { return (int[])Static("saveData").GetValue(null); }
+        }
+
+        /// <summary>
+        /// The save device goes missing, as when it is unplugged.
+        /// </summary>
+        public static void LoseDevice()
+        {
+            Static("storageDevice").SetValue(null, null);
+        }
+
         // A process holds one game; a new one forgets the saves and the device of the last.
         private static void ForgetSaves()
         {
-            Array.Clear((int[])Static("saveData").GetValue(null), 0, FlatlandGame.LEVELSPER * 4 + 1);
-            Static("storageDevice").SetValue(null, null);
+            Array.Clear(SaveData, 0, SaveData.Length);
+            LoseDevice();
         }
 
         private static FieldInfo Static(string name)

@@ -28,7 +28,6 @@ namespace Microsoft.Xna.Framework
         private readonly GameWindow window = new GameWindow();
         internal GraphicsDeviceManager graphicsManager;
         private bool exiting;
-        private bool active;
 
         public GameServiceContainer Services { get { return services; } }
         public List<GameComponent> Components { get { return components; } }
@@ -40,7 +39,7 @@ namespace Microsoft.Xna.Framework
         /// Whether the game's window has the keyboard focus. A game stepped without a window counts
         /// as active.
         /// </summary>
-        public bool IsActive { get { return window.Form == null || active; } }
+        public bool IsActive { get { return window.Form == null || window.Form.Focused; } }
 
         public event EventHandler Exiting;
 
@@ -61,11 +60,8 @@ namespace Microsoft.Xna.Framework
             {
                 window.Form = form;
                 form.Text = window.Title;
-                form.Activated += delegate { active = true; };
-                form.Deactivate += delegate { active = false; };
                 form.FormClosed += delegate { exiting = true; };
                 form.Show();
-                active = true;
 
                 Initialize();
                 BeginRun();

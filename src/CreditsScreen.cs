@@ -60,7 +60,7 @@ namespace Flatland
             backgrounds.height = 110;
             music.extra = 2800;
             music.y = 750;
-            music.height = 105;
+            music.height = 100;
             thanks.extra = 3050;
             thanks.y = 850;
             thanks.height = 275;

@@ -294,6 +294,7 @@ namespace Flatland
 			// return if the savefile has not been created yet
 			if (!File.Exists(filename))
 			{
+				container.Dispose();
 				return;
 			}
 

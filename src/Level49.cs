@@ -42,39 +42,39 @@ namespace Flatland
         private void grid()
         {
             // Row-major 15-by-15 wall map, where cell i is row i / 15, column i % 15.
-            bool[] B = new bool[15 * 15];
-            B[0] = true;B[1] = true;B[2] = true;B[3] = true;B[4] = true;B[5] = true;B[6] = true;B[7] = true;B[8] = true;B[9] = false;B[10] = true;B[11] = true;B[12] = true;B[13] = true;B[14] = true;B[15] = true;
-            B[16] = false;B[17] = false;B[18] = false;B[19] = false;B[20] = false;B[21] = false;B[22] = false;B[23] = false;B[24] = true;B[25] = false;B[26] = false;B[27] = false;B[28] = false;B[29] = true;B[30] = true;
-            B[31] = false;B[32] = false;B[33] = false;B[34] = false;B[35] = false;B[36] = false;B[37] = false;B[38] = false;B[39] = true;B[40] = false;B[41] = false;B[42] = false;B[43] = false;B[44] = true;B[45] = true;
-            B[46] = false;B[47] = true;B[48] = false;B[49] = false;B[50] = true;B[51] = false;B[52] = false;B[53] = false;B[54] = true;B[55] = false;B[56] = false;B[57] = false;B[58] = false;B[59] = true;B[60] = true;
-            B[61] = false;B[62] = false;B[63] = false;B[64] = false;B[65] = false;B[66] = false;B[67] = false;B[68] = false;B[69] = true;B[70] = false;B[71] = false;B[72] = false;B[73] = false;B[74] = true;B[75] = true;
-            B[76] = false;B[77] = false;B[78] = false;B[79] = false;B[80] = false;B[81] = false;B[82] = false;B[83] = true;B[84] = false;B[85] = true;B[86] = false;B[87] = false;B[88] = false;B[89] = true;B[90] = true;
-            B[91] = false;B[92] = false;B[93] = false;B[94] = false;B[95] = false;B[96] = false;B[97] = false;B[98] = false;B[99] = false;B[100] = false;B[101] = false;B[102] = false;B[103] = false;B[104] = true;B[105] = true;
-            B[106] = false;B[107] = false;B[108] = false;B[109] = false;B[110] = false;B[111] = false;B[112] = false;B[113] = false;B[114] = false;B[115] = true;B[116] = false;B[117] = false;B[118] = false;B[119] = true;B[120] = true;
-            B[121] = false;B[122] = false;B[123] = false;B[124] = false;B[125] = false;B[126] = false;B[127] = false;B[128] = false;B[129] = true;B[130] = true;B[131] = true;B[132] = true;B[133] = true;B[134] = true;B[135] = false;B[136] = true;
-            B[137] = false;B[138] = false;B[139] = false;B[140] = true;B[141] = false;B[142] = false;B[143] = true;B[144] = false;B[145] = false;B[146] = false;B[147] = false;B[148] = false;B[149] = false;B[150] = true;B[151] = false;B[152] = true;
-            B[153] = false;B[154] = false;B[155] = true;B[156] = false;B[157] = false;B[158] = false;B[159] = true;B[160] = true;B[161] = true;B[162] = true;B[163] = true;B[164] = true;B[165] = true;B[166] = false;B[167] = false;B[168] = false;
-            B[169] = false;B[170] = true;B[171] = false;B[172] = true;B[173] = false;B[174] = false;B[175] = false;B[176] = false;B[177] = false;B[178] = false;B[179] = true;B[180] = true;B[181] = false;B[182] = false;B[183] = false;B[184] = true;
-            B[185] = true;B[186] = false;B[187] = false;B[188] = true;B[189] = true;B[190] = true;B[191] = false;B[192] = false;B[193] = false;B[194] = true;B[195] = true;B[196] = false;B[197] = false;B[198] = false;B[199] = false;B[200] = true;
-            B[201] = false;B[202] = false;B[203] = true;B[204] = false;B[205] = true;B[206] = false;B[207] = false;B[208] = false;B[209] = true;B[210] = true;B[211] = true;B[212] = true;B[213] = true;B[214] = true;B[215] = true;B[216] = true;
-            B[217] = true;B[218] = true;B[219] = false;B[220] = true;B[221] = true;B[222] = true;B[223] = true;B[224] = true;
+            bool[] walls = new bool[15 * 15];
+            walls[0] = true;walls[1] = true;walls[2] = true;walls[3] = true;walls[4] = true;walls[5] = true;walls[6] = true;walls[7] = true;walls[8] = true;walls[9] = false;walls[10] = true;walls[11] = true;walls[12] = true;walls[13] = true;walls[14] = true;walls[15] = true;
+            walls[16] = false;walls[17] = false;walls[18] = false;walls[19] = false;walls[20] = false;walls[21] = false;walls[22] = false;walls[23] = false;walls[24] = true;walls[25] = false;walls[26] = false;walls[27] = false;walls[28] = false;walls[29] = true;walls[30] = true;
+            walls[31] = false;walls[32] = false;walls[33] = false;walls[34] = false;walls[35] = false;walls[36] = false;walls[37] = false;walls[38] = false;walls[39] = true;walls[40] = false;walls[41] = false;walls[42] = false;walls[43] = false;walls[44] = true;walls[45] = true;
+            walls[46] = false;walls[47] = true;walls[48] = false;walls[49] = false;walls[50] = true;walls[51] = false;walls[52] = false;walls[53] = false;walls[54] = true;walls[55] = false;walls[56] = false;walls[57] = false;walls[58] = false;walls[59] = true;walls[60] = true;
+            walls[61] = false;walls[62] = false;walls[63] = false;walls[64] = false;walls[65] = false;walls[66] = false;walls[67] = false;walls[68] = false;walls[69] = true;walls[70] = false;walls[71] = false;walls[72] = false;walls[73] = false;walls[74] = true;walls[75] = true;
+            walls[76] = false;walls[77] = false;walls[78] = false;walls[79] = false;walls[80] = false;walls[81] = false;walls[82] = false;walls[83] = true;walls[84] = false;walls[85] = true;walls[86] = false;walls[87] = false;walls[88] = false;walls[89] = true;walls[90] = true;
+            walls[91] = false;walls[92] = false;walls[93] = false;walls[94] = false;walls[95] = false;walls[96] = false;walls[97] = false;walls[98] = false;walls[99] = false;walls[100] = false;walls[101] = false;walls[102] = false;walls[103] = false;walls[104] = true;walls[105] = true;
+            walls[106] = false;walls[107] = false;walls[108] = false;walls[109] = false;walls[110] = false;walls[111] = false;walls[112] = false;walls[113] = false;walls[114] = false;walls[115] = true;walls[116] = false;walls[117] = false;walls[118] = false;walls[119] = true;walls[120] = true;
+            walls[121] = false;walls[122] = false;walls[123] = false;walls[124] = false;walls[125] = false;walls[126] = false;walls[127] = false;walls[128] = false;walls[129] = true;walls[130] = true;walls[131] = true;walls[132] = true;walls[133] = true;walls[134] = true;walls[135] = false;walls[136] = true;
+            walls[137] = false;walls[138] = false;walls[139] = false;walls[140] = true;walls[141] = false;walls[142] = false;walls[143] = true;walls[144] = false;walls[145] = false;walls[146] = false;walls[147] = false;walls[148] = false;walls[149] = false;walls[150] = true;walls[151] = false;walls[152] = true;
+            walls[153] = false;walls[154] = false;walls[155] = true;walls[156] = false;walls[157] = false;walls[158] = false;walls[159] = true;walls[160] = true;walls[161] = true;walls[162] = true;walls[163] = true;walls[164] = true;walls[165] = true;walls[166] = false;walls[167] = false;walls[168] = false;
+            walls[169] = false;walls[170] = true;walls[171] = false;walls[172] = true;walls[173] = false;walls[174] = false;walls[175] = false;walls[176] = false;walls[177] = false;walls[178] = false;walls[179] = true;walls[180] = true;walls[181] = false;walls[182] = false;walls[183] = false;walls[184] = true;
+            walls[185] = true;walls[186] = false;walls[187] = false;walls[188] = true;walls[189] = true;walls[190] = true;walls[191] = false;walls[192] = false;walls[193] = false;walls[194] = true;walls[195] = true;walls[196] = false;walls[197] = false;walls[198] = false;walls[199] = false;walls[200] = true;
+            walls[201] = false;walls[202] = false;walls[203] = true;walls[204] = false;walls[205] = true;walls[206] = false;walls[207] = false;walls[208] = false;walls[209] = true;walls[210] = true;walls[211] = true;walls[212] = true;walls[213] = true;walls[214] = true;walls[215] = true;walls[216] = true;
+            walls[217] = true;walls[218] = true;walls[219] = false;walls[220] = true;walls[221] = true;walls[222] = true;walls[223] = true;walls[224] = true;
             for (int i = 0; i < 15 * 15; i++)
             {
-                if (B[i])
+                if (walls[i])
                 {
                     brickLocations[numBricks] = i;
                     brickAdjacency[numBricks] = 1;
                     // Prime factors record neighbours: 2 above, 3 left, 5 right, 7 below. A side
                     // on the grid edge counts as a neighbour. For example, a lone interior wall
                     // such as cell 47 touches no wall on any side, so its code stays 1.
-                    if((i >= 0 + 15 && B[i-15]) || (i < 0 + 15))
+                    if((i >= 0 + 15 && walls[i-15]) || (i < 0 + 15))
                         brickAdjacency[numBricks] *= 2;
-                    if ((i % 15 != 0 && B[i - 1]) || (i % 15 == 0))
+                    if ((i % 15 != 0 && walls[i - 1]) || (i % 15 == 0))
                         brickAdjacency[numBricks] *= 3;
                     // A wall in the last column, where i % 15 == 14, always gets the factor 5.
-                    if ((i % 15 != 15 - 1 && B[i + 1]) || (i % 15 == 15 - 1))
+                    if ((i % 15 != 15 - 1 && walls[i + 1]) || (i % 15 == 15 - 1))
                         brickAdjacency[numBricks] *= 5;
-                    if ((i < 15 * 15 - 15 && B[i + 15]) || (i >= 15 * 15 - 15))
+                    if ((i < 15 * 15 - 15 && walls[i + 15]) || (i >= 15 * 15 - 15))
                         brickAdjacency[numBricks] *= 7;
                     // This must follow the adjacency updates, because they write to slot
                     // numBricks.

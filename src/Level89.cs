@@ -57,26 +57,26 @@ namespace Flatland
         /// </summary>
         private void grid()
         {
-            // B[i] is true where cell i is a wall. Cells that are never assigned stay false.
-            bool[] B = new bool[15 * 15];
-            B[0] = true;B[1] = true;B[2] = true;B[3] = true;B[4] = true;B[5] = true;B[6] = true;B[7] = true;B[8] = true;B[9] = true;B[10] = true;B[11] = true;B[12] = true;B[13] = false;B[14] = true;B[15] = true;
-            B[16] = false;B[17] = false;B[18] = false;B[19] = false;B[20] = false;B[21] = false;B[22] = false;B[23] = false;B[24] = true;B[25] = false;B[26] = false;B[27] = false;B[28] = false;B[29] = true;B[30] = true;
-            B[31] = false;B[32] = false;B[33] = false;B[34] = false;B[35] = false;B[36] = false;B[37] = false;B[38] = false;B[39] = true;B[40] = false;B[41] = false;B[42] = false;B[43] = false;B[44] = true;B[45] = true;
-            B[46] = false;B[47] = false;B[48] = false;B[49] = false;B[50] = false;B[51] = false;B[52] = false;B[53] = false;B[54] = false;B[55] = false;B[56] = false;B[57] = false;B[58] = true;B[59] = true;B[60] = true;
-            B[61] = false;B[62] = false;B[63] = false;B[64] = false;B[65] = false;B[66] = false;B[67] = false;B[68] = false;B[69] = false;B[70] = false;B[71] = false;B[72] = false;B[73] = false;B[74] = true;B[75] = true;B[76] = true;B[77] = true;
-            B[78] = false;B[79] = false;B[80] = false;B[81] = false;B[82] = false;B[83] = false;B[84] = false;B[85] = false;B[86] = false;B[87] = false;B[88] = false;B[89] = true;B[90] = true;
-            B[91] = false;B[92] = false;B[93] = false;B[94] = false;B[95] = false;B[96] = false;B[97] = false;B[98] = false;B[99] = false;B[100] = false;B[101] = false;B[102] = false;B[103] = false;B[104] = true;B[105] = true;
-            B[106] = false;B[107] = false;B[108] = false;B[109] = false;B[110] = false;B[111] = false;B[112] = false;B[113] = false;B[114] = false;B[115] = false;B[116] = false;B[117] = false;B[118] = false;B[119] = true;B[120] = true;
-            B[121] = false;B[122] = false;B[123] = false;B[124] = false;B[125] = false;B[126] = false;B[127] = false;B[128] = false;B[129] = false;B[130] = false;B[131] = false;B[132] = false;B[133] = false;B[134] = true;B[135] = true;
-            B[136] = false;B[137] = false;B[138] = false;B[139] = false;B[140] = false;B[141] = false;B[142] = false;B[143] = false;B[144] = false;B[145] = false;B[146] = false;B[147] = true;B[148] = true;B[149] = true;B[150] = true;
-            B[151] = false;B[152] = false;B[153] = false;B[154] = false;B[155] = false;B[156] = false;B[157] = false;B[158] = false;B[159] = false;B[160] = false;B[161] = false;B[162] = false;B[163] = false;B[164] = true;B[165] = true;
-            B[166] = false;B[167] = false;B[168] = true;B[169] = false;B[170] = false;B[171] = false;B[172] = false;B[173] = false;B[174] = false;B[175] = false;B[176] = false;B[177] = false;B[178] = false;B[179] = true;B[180] = true;
-            B[181] = false;B[182] = false;B[183] = false;B[184] = false;B[185] = true;B[186] = false;B[187] = false;B[188] = false;B[189] = false;B[190] = false;B[191] = false;B[192] = false;B[193] = false;B[194] = true;B[195] = true;
-            B[196] = false;B[197] = false;B[198] = false;B[199] = false;B[200] = true;B[201] = false;B[202] = false;B[203] = false;B[204] = false;B[205] = false;B[206] = false;B[207] = true;B[208] = false;B[209] = true;B[210] = true;B[211] = true;
-            B[212] = true;B[213] = true;B[214] = true;B[215] = true;B[216] = true;B[217] = true;B[218] = true;B[219] = true;B[220] = true;B[221] = true;B[222] = true;B[223] = false;B[224] = true;
+            // walls[i] is true where cell i is a wall. Cells that are never assigned stay false.
+            bool[] walls = new bool[15 * 15];
+            walls[0] = true;walls[1] = true;walls[2] = true;walls[3] = true;walls[4] = true;walls[5] = true;walls[6] = true;walls[7] = true;walls[8] = true;walls[9] = true;walls[10] = true;walls[11] = true;walls[12] = true;walls[13] = false;walls[14] = true;walls[15] = true;
+            walls[16] = false;walls[17] = false;walls[18] = false;walls[19] = false;walls[20] = false;walls[21] = false;walls[22] = false;walls[23] = false;walls[24] = true;walls[25] = false;walls[26] = false;walls[27] = false;walls[28] = false;walls[29] = true;walls[30] = true;
+            walls[31] = false;walls[32] = false;walls[33] = false;walls[34] = false;walls[35] = false;walls[36] = false;walls[37] = false;walls[38] = false;walls[39] = true;walls[40] = false;walls[41] = false;walls[42] = false;walls[43] = false;walls[44] = true;walls[45] = true;
+            walls[46] = false;walls[47] = false;walls[48] = false;walls[49] = false;walls[50] = false;walls[51] = false;walls[52] = false;walls[53] = false;walls[54] = false;walls[55] = false;walls[56] = false;walls[57] = false;walls[58] = true;walls[59] = true;walls[60] = true;
+            walls[61] = false;walls[62] = false;walls[63] = false;walls[64] = false;walls[65] = false;walls[66] = false;walls[67] = false;walls[68] = false;walls[69] = false;walls[70] = false;walls[71] = false;walls[72] = false;walls[73] = false;walls[74] = true;walls[75] = true;walls[76] = true;walls[77] = true;
+            walls[78] = false;walls[79] = false;walls[80] = false;walls[81] = false;walls[82] = false;walls[83] = false;walls[84] = false;walls[85] = false;walls[86] = false;walls[87] = false;walls[88] = false;walls[89] = true;walls[90] = true;
+            walls[91] = false;walls[92] = false;walls[93] = false;walls[94] = false;walls[95] = false;walls[96] = false;walls[97] = false;walls[98] = false;walls[99] = false;walls[100] = false;walls[101] = false;walls[102] = false;walls[103] = false;walls[104] = true;walls[105] = true;
+            walls[106] = false;walls[107] = false;walls[108] = false;walls[109] = false;walls[110] = false;walls[111] = false;walls[112] = false;walls[113] = false;walls[114] = false;walls[115] = false;walls[116] = false;walls[117] = false;walls[118] = false;walls[119] = true;walls[120] = true;
+            walls[121] = false;walls[122] = false;walls[123] = false;walls[124] = false;walls[125] = false;walls[126] = false;walls[127] = false;walls[128] = false;walls[129] = false;walls[130] = false;walls[131] = false;walls[132] = false;walls[133] = false;walls[134] = true;walls[135] = true;
+            walls[136] = false;walls[137] = false;walls[138] = false;walls[139] = false;walls[140] = false;walls[141] = false;walls[142] = false;walls[143] = false;walls[144] = false;walls[145] = false;walls[146] = false;walls[147] = true;walls[148] = true;walls[149] = true;walls[150] = true;
+            walls[151] = false;walls[152] = false;walls[153] = false;walls[154] = false;walls[155] = false;walls[156] = false;walls[157] = false;walls[158] = false;walls[159] = false;walls[160] = false;walls[161] = false;walls[162] = false;walls[163] = false;walls[164] = true;walls[165] = true;
+            walls[166] = false;walls[167] = false;walls[168] = true;walls[169] = false;walls[170] = false;walls[171] = false;walls[172] = false;walls[173] = false;walls[174] = false;walls[175] = false;walls[176] = false;walls[177] = false;walls[178] = false;walls[179] = true;walls[180] = true;
+            walls[181] = false;walls[182] = false;walls[183] = false;walls[184] = false;walls[185] = true;walls[186] = false;walls[187] = false;walls[188] = false;walls[189] = false;walls[190] = false;walls[191] = false;walls[192] = false;walls[193] = false;walls[194] = true;walls[195] = true;
+            walls[196] = false;walls[197] = false;walls[198] = false;walls[199] = false;walls[200] = true;walls[201] = false;walls[202] = false;walls[203] = false;walls[204] = false;walls[205] = false;walls[206] = false;walls[207] = true;walls[208] = false;walls[209] = true;walls[210] = true;walls[211] = true;
+            walls[212] = true;walls[213] = true;walls[214] = true;walls[215] = true;walls[216] = true;walls[217] = true;walls[218] = true;walls[219] = true;walls[220] = true;walls[221] = true;walls[222] = true;walls[223] = false;walls[224] = true;
             for (int i = 0; i < 15 * 15; i++)
             {
-                if (B[i])
+                if (walls[i])
                 {
                     brickLocations[numBricks] = i;
                     // Adjacency is a product of primes: 2 = wall above, 3 = left, 5 = right, 7 =
@@ -84,15 +84,15 @@ namespace Flatland
                     // closed. For example, cell 0 with walls at cells 1 and 15 gives 2*3*5*7 =
                     // 210.
                     brickAdjacency[numBricks] = 1;
-                    // Each bounds test comes before the B lookup so edge cells never index outside
+                    // Each bounds test comes before the walls lookup so edge cells never index outside
                     // the array.
-                    if((i >= 0 + 15 && B[i-15]) || (i < 0 + 15))
+                    if((i >= 0 + 15 && walls[i-15]) || (i < 0 + 15))
                         brickAdjacency[numBricks] *= 2;
-                    if ((i % 15 != 0 && B[i - 1]) || (i % 15 == 0))
+                    if ((i % 15 != 0 && walls[i - 1]) || (i % 15 == 0))
                         brickAdjacency[numBricks] *= 3;
-                    if ((i % 15 != 15 - 1 && B[i + 1]) || (i % 15 == 15 - 1))
+                    if ((i % 15 != 15 - 1 && walls[i + 1]) || (i % 15 == 15 - 1))
                         brickAdjacency[numBricks] *= 5;
-                    if ((i < 15 * 15 - 15 && B[i + 15]) || (i >= 15 * 15 - 15))
+                    if ((i < 15 * 15 - 15 && walls[i + 15]) || (i >= 15 * 15 - 15))
                         brickAdjacency[numBricks] *= 7;
                     // Increment only after all four factors are applied, because they are written
                     // to the current slot.

@@ -211,12 +211,12 @@ namespace Flatland
             if (theEnd.extra <= (720 - theEnd.height) / 2 && sceneTime > 100)
             {
                 Texture2D texture = FlatlandGame.ContentManager.Load<Texture2D>(FlatlandGame.Settings.MediaPath + "textures\\skipMessage");
-                Rectangle src = new Rectangle(00, 000, 278, 40);
+                Rectangle src = new Rectangle(0, 0, 278, 40);
                 Vector2 pos = new Vector2(440, 550);
                 SpriteBatch.Draw(texture, pos, src, Color.White, 0f, new Vector2(0, 0), 1.0f, SpriteEffects.None, 0.5f);
                 // The second piece of the prompt sits to the right of the button icon: 278 wide at
                 // 440 ends at 718, and the 80-pixel icon at half scale covers 607 to 647.
-                src = new Rectangle(00, 104, 130, 40);
+                src = new Rectangle(0, 104, 130, 40);
                 pos = new Vector2(725, 550);
                 SpriteBatch.Draw(texture, pos, src, Color.White, 0f, new Vector2(0, 0), 1.0f, SpriteEffects.None, 0.5f);
                 Texture2D controllerBButton = FlatlandGame.ContentManager.Load<Texture2D>(FlatlandGame.Settings.MediaPath + "textures\\xboxControllerButtonB");

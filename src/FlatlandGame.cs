@@ -384,7 +384,6 @@ namespace Flatland
 			TimeSpan elapsedTime = gameTime.ElapsedGameTime;
 			TimeSpan totalTime = gameTime.TotalGameTime;
 			currentTime = gameTime.TotalGameTime;
-			float seconds = (float)elapsedTime.TotalSeconds;
 			GameState nextState = GameState.None;
 			
 			keyState = Keyboard.GetState();
@@ -582,7 +581,7 @@ namespace Flatland
 				{
 					// Load resumes from the highest level reached, which the switch below maps to
 					// a screen.
-					gameLevel = (saveData[0]);
+					gameLevel = saveData[0];
 				}
 				else if (NextState == GameState.ResetLevel)
 				{
@@ -1327,8 +1326,6 @@ namespace Flatland
 		
 		private void BeginDrawScaling()
 		{
-			PresentationParameters pp = graphics.GraphicsDevice.PresentationParameters;
-			
 			// The render target is bound only when scaling is on and the buffers exist; otherwise
 			// drawing goes straight to the backbuffer.
 			if (enableDrawScaling && drawBuffer != null)
@@ -1349,8 +1346,8 @@ namespace Flatland
 
 				// Calculate the backbuffer destination rectangle
 				PresentationParameters pp = graphics.GraphicsDevice.PresentationParameters;
-				float dstAspect = (float)pp.BackBufferWidth / (float)pp.BackBufferHeight;
-				float srcAspect = (float)FixedDrawingWidth / (float)FixedDrawingHeight;
+				float dstAspect = (float)pp.BackBufferWidth / pp.BackBufferHeight;
+				float srcAspect = (float)FixedDrawingWidth / FixedDrawingHeight;
 				Rectangle backBufferDstRect;
 				// When the backbuffer is relatively taller than 16:9, the image fills the width
 				// with bars above and below. For 1920x1200: aspect 1.6 <= 1.778, height =

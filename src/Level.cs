@@ -137,7 +137,7 @@ namespace Flatland
             // Every 25th level starts a tutorial scene when cut scenes are on. Update and Render
             // read screenNumber (1, 26, 51, 76) rather than GameLevel, so the two are expected to
             // refer to the same level.
-            if (FlatlandGame.GameLevel % 25 == 0 && FlatlandGame.PlayCutScene)
+            if (FlatlandGame.GameLevel % FlatlandGame.LEVELSPER == 0 && FlatlandGame.PlayCutScene)
             {
                 showCutScene = true;
                 cutScenePart = 0;
@@ -146,15 +146,15 @@ namespace Flatland
 
             // One background per set of 25 levels; the thresholds must match the 25-level blocks
             // used for cut scenes and the brick row in getBrickY.
-            if (FlatlandGame.GameLevel >= 75)
+            if (FlatlandGame.GameLevel >= FlatlandGame.LEVELSPER*3)
             {
                 backgroundName = "set4bg";
             }
-            else if (FlatlandGame.GameLevel >= 50)
+            else if (FlatlandGame.GameLevel >= FlatlandGame.LEVELSPER*2)
             {
                 backgroundName = "set3bg";
             }
-            else if (FlatlandGame.GameLevel >= 25)
+            else if (FlatlandGame.GameLevel >= FlatlandGame.LEVELSPER)
             {
                 backgroundName = "set2bg";
             }
@@ -214,9 +214,10 @@ namespace Flatland
                 // level clock does not. The early return also skips base.Update during this phase.
                 if (start)
                 {
-                    // This has to stay consistent with the constructor's GameLevel % 25 == 0 test.
-                    // If the two disagree, showCutScene stays false and only "get ready" plays.
-                    if (screenNumber % 25 == 1 && FlatlandGame.PlayCutScene)
+                    // This has to stay consistent with the constructor's GameLevel % LEVELSPER == 0
+                    // test. If the two disagree, showCutScene stays false and only "get ready"
+                    // plays.
+                    if (screenNumber % FlatlandGame.LEVELSPER == 1 && FlatlandGame.PlayCutScene)
                     {
                         if (showCutScene)
                         {
@@ -666,8 +667,8 @@ namespace Flatland
                         // character is aligned to the door's bottom-right corner.
                         if (Collision(character, door) && character.extra == 0 && jumpCheck == true)
                         {
-                            character.x = (int) door.x  + door.width - character.width;
-                            character.y = (int)door.y + door.height - character.height;
+                            character.x = door.x  + door.width - character.width;
+                            character.y = door.y + door.height - character.height;
                             openDoor = true;
                             door.curframe = 1;
                         }
@@ -699,9 +700,7 @@ namespace Flatland
                              }
                              FlatlandGame.DoSaveGame(FlatlandGame.Device, FlatlandGame.GameLevel, totalTime);
 
-                             // MAXLOCKBRICKS (100) doubles here as the final level number, and the
-                             // pause menu uses the same constant for its fourth entry.
-                             if (FlatlandGame.GameLevel < MAXLOCKBRICKS)
+                             if (FlatlandGame.GameLevel < FlatlandGame.LEVELSPER*4)
                              {
                                  return GameState.PlayGame;
                              }
@@ -737,7 +736,7 @@ namespace Flatland
                         activePauseButton++;
                         // Entries run 1..3, plus a fourth (level select) only once MaxLevel equals
                         // 100; both wrap directions honour this.
-                        if (activePauseButton > 4 || (activePauseButton == 4 && FlatlandGame.MaxLevel != MAXLOCKBRICKS))
+                        if (activePauseButton > 4 || (activePauseButton == 4 && FlatlandGame.MaxLevel != FlatlandGame.LEVELSPER*4))
                         {
                             activePauseButton = 1;
                         }
@@ -756,7 +755,7 @@ namespace Flatland
                         activePauseButton--;
                         if (activePauseButton == 0)
                         {
-                            if (FlatlandGame.MaxLevel == MAXLOCKBRICKS)
+                            if (FlatlandGame.MaxLevel == FlatlandGame.LEVELSPER*4)
                                 activePauseButton = 4;
                             else
                                 activePauseButton = 3;
@@ -794,8 +793,7 @@ namespace Flatland
                     }
                 }
             }
-            GameState returnState = base.Update(time, elapsedTime);
-            return returnState;
+            return base.Update(time, elapsedTime);
         }
 
         public override void Render()
@@ -849,7 +847,7 @@ namespace Flatland
             SpriteBatch.Draw(backgroundTexture, new Vector2(640 - RIGHTSIDEMOVE, 0), new Rectangle(120, 0, 720, 720), Color.White, 0, new Vector2(0, 0), 1f, SpriteEffects.None, 0f);
 
 
-            if (start == true && screenNumber % 25 == 1 && !showCutScene)
+            if (start == true && screenNumber % FlatlandGame.LEVELSPER == 1 && !showCutScene)
             {
                 Texture2D getReadyTexture = FlatlandGame.ContentManager.Load<Texture2D>(FlatlandGame.Settings.MediaPath + "textures\\get ready");
                 // This centres the banner on the 720 board and then shifts it by 560 - 168 = 392
@@ -871,7 +869,6 @@ namespace Flatland
             }
             // Character frames are stored at twice the size and drawn at 0.5 scale. The row at 2 x
             // height holds the left-facing frames.
-            Rectangle animation = new Rectangle(character.curframe * character.width* 2, charY, character.width*2, character.height*2);
             Vector2 charposition = new Vector2(character.x + (640 - RIGHTSIDEMOVE), character.y);
             SpriteBatch.Draw(characterTexture, charposition, new Rectangle(character.curframe * character.width*2, charY, character.width*2, character.height*2), Color.White, 0, new Vector2(0, 0), .50f, SpriteEffects.None, 0.5f);
 
@@ -917,13 +914,11 @@ namespace Flatland
 
 
             Texture2D doorTexture = FlatlandGame.ContentManager.Load<Texture2D>(FlatlandGame.Settings.MediaPath + "textures\\doors");
-            Rectangle doorframe = new Rectangle(door.curframe * door.height, 0, door.width, door.height);
             Vector2 doorposition = new Vector2(door.x + (640 - RIGHTSIDEMOVE), door.y);
             SpriteBatch.Draw(doorTexture, doorposition, new Rectangle(door.curframe * door.height, 0, door.width, door.height), Color.White, 0, new Vector2(0, 0), 1, SpriteEffects.None, 0.05f);
 
 
             Texture2D frameTexture = FlatlandGame.ContentManager.Load<Texture2D>(FlatlandGame.Settings.MediaPath + "textures\\frame");
-            Rectangle place = new Rectangle(0, 0, 1280, 720);
             Vector2 position = new Vector2(0, 0);
             SpriteBatch.Draw(frameTexture, position, new Rectangle(0,0,1280,720), Color.Honeydew, 0, new Vector2(0, 0),1, SpriteEffects.None, 0.6f);
 
@@ -1114,14 +1109,14 @@ namespace Flatland
                         if (activePauseButton == 2)
                         {
                             Texture2D saveTexture = FlatlandGame.ContentManager.Load<Texture2D>(FlatlandGame.Settings.MediaPath + "textures\\button_text");
-                            Rectangle estrella = new Rectangle(0, 400, 500, 80);
-                            Vector2 tyreila = new Vector2(550, 230 + 52 * j- 10);
-                            SpriteBatch.Draw(saveTexture, tyreila, estrella, Color.White, 0, new Vector2(0, 0), .8f, SpriteEffects.None, 0.98f);
+                            Rectangle unavailableRect = new Rectangle(0, 400, 500, 80);
+                            Vector2 unavailablePosition = new Vector2(550, 230 + 52 * j- 10);
+                            SpriteBatch.Draw(saveTexture, unavailablePosition, unavailableRect, Color.White, 0, new Vector2(0, 0), .8f, SpriteEffects.None, 0.98f);
                         }
                     }
                     // The fourth entry (row 4) is shown only when MaxLevel is 100, the same rule
                     // the menu navigation uses.
-                    if (j < 4 || FlatlandGame.MaxLevel == MAXLOCKBRICKS)
+                    if (j < 4 || FlatlandGame.MaxLevel == FlatlandGame.LEVELSPER*4)
                     {
                         SpriteBatch.Draw(pausedOptionsTexture, position3, place3, buttonColor, 0, new Vector2(0, 0), 1, SpriteEffects.None, 0.97f);
                     }
@@ -1239,7 +1234,7 @@ namespace Flatland
             int[] brickY = new int[7];
             for (int j = 0; j < 7; j++)
             {
-                brickY[j] = ((screenNumber - 1) / 25) * 48;
+                brickY[j] = ((screenNumber - 1) / FlatlandGame.LEVELSPER) * 48;
             }
 
             if (brickLocations[i] < 15 || brickLocations[i] >= 210 || brickLocations[i] % 15 == 0 || brickLocations[i] % 15 == 14)

@@ -27,8 +27,8 @@ namespace Flatland
                 bricks[i].width = 48;
                 // The layout is 15 cells wide with 48 px cells: cell 47 is column 2, row 3, giving
                 // (96, 144).
-                bricks[i].x = (int)(brickLocations[i] % 15) * bricks[i].height;
-                bricks[i].y = (int)(brickLocations[i] / 15) * bricks[i].width;
+                bricks[i].x = (brickLocations[i] % 15) * bricks[i].height;
+                bricks[i].y = (brickLocations[i] / 15) * bricks[i].width;
             }
 
             // Positions here are multiples of 48, so the character, door and blocks line up with

@@ -76,7 +76,7 @@ namespace Flatland
 
             // The total covers all 100 levels across the four sets and is computed once here, so
             // times that change later are not reflected.
-            for (int i = 1; i <= 100; i++)
+            for (int i = 1; i <= FlatlandGame.LEVELSPER*4; i++)
             {
                 totalTime += FlatlandGame.getLevelTime(i);
             }
@@ -221,7 +221,7 @@ namespace Flatland
                 if (currentLevel <= 25)
                 {
                     // GameLevel is zero-based: set 2, tile 3 gives (2 - 1) * 25 + 3 - 1 = 27.
-                    FlatlandGame.GameLevel = ((currentSet - 1) * 25 + currentLevel - 1);
+                    FlatlandGame.GameLevel = ((currentSet - 1) * FlatlandGame.LEVELSPER + currentLevel - 1);
                     return GameState.LoadSelected;
                 }
                 else if (currentLevel == 26)
@@ -380,7 +380,7 @@ namespace Flatland
                     text.x += (myText.getTextOffset(txt[j]) * 3) / 5;
                 }
 
-                int time = FlatlandGame.getLevelTime(((currentSet - 1) * 25) + i + 1);
+                int time = FlatlandGame.getLevelTime(((currentSet - 1) * FlatlandGame.LEVELSPER) + i + 1);
                 // The trailing "S" is the seconds marker; longer time strings use a smaller font
                 // so they still fit the tile.
                 txt = "" + time + "S";
@@ -438,7 +438,7 @@ namespace Flatland
                 hOff += (int)(myText.getTextOffset(timeString[j]) * textSize);
             }
             // Centered on a 1280 px wide screen.
-            text.x = (1280 - hOff) / 2;
+            text.x = (FlatlandGame.FixedDrawingWidth - hOff) / 2;
             for (int j = 0; j < timeString.Length; ++j)
             {
                 Rectangle textRect = new Rectangle(myText.getTextX(timeString[j], text.width),

@@ -17,7 +17,6 @@ namespace Flatland
         /// Seconds of splash shown so far. It only advances while the Guide overlay is closed.
         /// </summary>
         double totalTime;
-        Sprite splashSprite = new Sprite();
         public LogoSplash(Game game) : base(game, TimeSpan.Zero, GameState.PlayGame)
         {
             credScreen = true;
@@ -40,8 +39,7 @@ namespace Flatland
             if (totalTime > 5)
                 return GameState.StartScreen;
             
-            GameState result = base.Update(time, elapsedTime);
-            return result;
+            return base.Update(time, elapsedTime);
         }
 
         public override void Render()

@@ -58,7 +58,7 @@ namespace Flatland
             loadLevel.height = 70;
             // The level-select art at y 320 is used only when MaxLevel is 100; any other value
             // shows the continue art.
-            if (FlatlandGame.MaxLevel != 100)
+            if (FlatlandGame.MaxLevel != FlatlandGame.LEVELSPER*4)
             {
                 loadLevel.y = 75;
             }
@@ -155,7 +155,7 @@ namespace Flatland
                     {
                         // Below 100 this continues from the saved level; at 100 it opens level
                         // selection.
-                        if (maxLevel < 100)
+                        if (maxLevel < FlatlandGame.LEVELSPER*4)
                         { return GameState.Load; }
                         else
                         { return GameState.LevelSelect; } //Transition to level selection 
@@ -206,7 +206,7 @@ namespace Flatland
             base.Render();
 
             IGraphicsDeviceService graphicsDeviceService = (IGraphicsDeviceService)game.Services.GetService(typeof(IGraphicsDeviceService));
-            GraphicsDevice device = (graphicsDeviceService as IGraphicsDeviceService).GraphicsDevice;
+            GraphicsDevice device = graphicsDeviceService.GraphicsDevice;
 
             // FrontToBack sorts by layer depth, so the 0.6 trial notice draws over the 0.5 button
             // beneath it.
@@ -216,14 +216,14 @@ namespace Flatland
             Texture2D backTexture = FlatlandGame.ContentManager.Load<Texture2D>(FlatlandGame.Settings.MediaPath + "textures/title");
             Rectangle rectBackground = new Rectangle(title.x, title.y, title.width, title.height);
             // Centres the title on a 1280-wide screen: (1280 - 954) / 2 = 163.
-            Vector2 posBackground = new Vector2((1280 - title.width) / 2, 75);
+            Vector2 posBackground = new Vector2((FlatlandGame.FixedDrawingWidth - title.width) / 2, 75);
             SpriteBatch.Draw(backTexture, posBackground, rectBackground, Color.RoyalBlue, 0, new Vector2(0, 0), 1f, SpriteEffects.None, 0.5f);
 
             if (infoScreen == false)
             {
                 // All buttons share the new-game width of 500, so one left edge centres all of
                 // them at 390.
-                int leftEdge = (1280 - newGame.width) / 2;
+                int leftEdge = (FlatlandGame.FixedDrawingWidth - newGame.width) / 2;
                 int y = 310; //Vertical location of first button
 
                 Texture2D buttonTexture = FlatlandGame.ContentManager.Load<Texture2D>(FlatlandGame.Settings.MediaPath + "textures/button_text");
@@ -259,7 +259,7 @@ namespace Flatland
             {
                 // The help image is stretched over the whole 1280x720 screen.
                 Texture2D helpTexture = FlatlandGame.ContentManager.Load<Texture2D>(FlatlandGame.Settings.MediaPath + "textures\\helpScreen");
-                SpriteBatch.Draw(helpTexture, new Rectangle(0, 0, 1280, 720), Color.White);
+                SpriteBatch.Draw(helpTexture, new Rectangle(0, 0, FlatlandGame.FixedDrawingWidth, FlatlandGame.FixedDrawingHeight), Color.White);
             }
 
             SpriteBatch.End();

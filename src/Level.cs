@@ -1353,7 +1353,7 @@ namespace Flatland
                 tempBrick.x = tempy;
                 tempBrick.y = tempx;
                 tempBrick.height = bricks[i].height;
-                tempBrick.width = bricks[i].width; ;
+                tempBrick.width = bricks[i].width;
                 if (Collision(character, tempBrick))
                     collisionswitch = false;
                 i++;
@@ -1367,7 +1367,7 @@ namespace Flatland
                 tempBrick.x = tempy;
                 tempBrick.y = tempx;
                 tempBrick.height = movingPlatform[i].height;
-                tempBrick.width = movingPlatform[i].width; ;
+                tempBrick.width = movingPlatform[i].width;
                 if (Collision(character, tempBrick))
                     collisionswitch = false;
                 i++;
@@ -1481,21 +1481,15 @@ namespace Flatland
                     movingPlatform[i].movex *= -1;
                 }
 
-                int tempMovingMinY;
-                int tempMovingMaxY;
-                
                 int oldMovingMinY = movingPlatform[i].minY;
                 int oldMovingMaxY = movingPlatform[i].maxY;
 
-
-                tempMovingMinY = oldMovingMinY;
-                tempMovingMaxY = oldMovingMaxY;
                 // Old X range maps to the new Y range reversed through 672 = 720 - 48; the old Y
                 // range becomes the X range unchanged.
                 int tempMovingMinX = 672 - movingPlatform[i].maxX;
                 int tempMovingMaxX = 672 - movingPlatform[i].minX;
-                movingPlatform[i].minX = tempMovingMinY;
-                movingPlatform[i].maxX = tempMovingMaxY;
+                movingPlatform[i].minX = oldMovingMinY;
+                movingPlatform[i].maxX = oldMovingMaxY;
                 movingPlatform[i].minY = tempMovingMinX;
                 movingPlatform[i].maxY = tempMovingMaxX;
                 i++;

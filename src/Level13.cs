@@ -24,7 +24,7 @@ namespace Flatland
             //build the blocks
             grid();
 
-            //convert from an aristmetic/shift to an x,y lattice;
+            //convert from an arithmetic/shift to an x,y lattice;
             for (int i = 0; i < numBricks; i++)
             {
                 // Tiles are 48-pixel squares. The x and y lines below assume height equals width.

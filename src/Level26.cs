@@ -26,7 +26,7 @@ namespace Flatland
             //build the blocks
             grid();
 
-            //convert from an aristmetic/shift to an x,y lattice;
+            //convert from an arithmetic/shift to an x,y lattice;
             for (int i = 0; i < numBricks; i++)
             {
                 // Tiles are 48-pixel squares. The coordinate lines below rely on height equal to

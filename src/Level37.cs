@@ -27,7 +27,7 @@ namespace Flatland
             //build the blocks
             grid();
 
-            //convert from an aristmetic/shift to an x,y lattice;
+            //convert from an arithmetic/shift to an x,y lattice;
             for (int i = 0; i < numBricks; i++)
             {
                 // Every tile is a 48-pixel square. The x and y lines below depend on height and

@@ -25,7 +25,7 @@ namespace Flatland
             //build the blocks
             grid();
 
-            //convert from an aristmetic/shift to an x,y lattice;
+            //convert from an arithmetic/shift to an x,y lattice;
             for (int i = 0; i < numBricks; i++)
             {
                 // Square 48-pixel tiles. The x and y lines below depend on height equalling width.
